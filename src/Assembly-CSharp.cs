@@ -244,7 +244,7 @@ public class Setting_Scene : MonoBehaviour
                                     audio.Stop();
                                 }
                             }
-                            else if (wgyro.HitTest(w.position))
+                            if (wgyro.HitTest(w.position))
                             {
                                 PlayerPrefs.SetInt("Control", 2);
                             }

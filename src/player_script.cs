@@ -8,7 +8,7 @@ using UnityEngine;
 /// </summary>
 [RequireComponent(typeof(AudioSource))]
 [Serializable]
-public class Plyr_script2 : MonoBehaviour
+public class player_script : MonoBehaviour
 {
 
     public float speed;
@@ -73,7 +73,7 @@ public class Plyr_script2 : MonoBehaviour
 
     public AudioClip mission_Music;
 
-    public Plyr_script2()
+    public player_script()
     {
         speed = .01f;
         fireRate = 0.5f;
@@ -255,6 +255,11 @@ public class Plyr_script2 : MonoBehaviour
     {
         collissionWith = null;
         Debug.Log("exit");
+    }
+
+    public virtual void addCoin()
+    {
+        Score.score += 10;
     }
 
     public virtual void startexplosion()

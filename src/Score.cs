@@ -4,7 +4,7 @@ using UnityEngine;
 /// score is static and shared, and Start resets it to 0.
 /// </summary>
 [System.Serializable]
-public class Score1 : MonoBehaviour
+public class Score : MonoBehaviour
 {
     public static int score;
     public GUIText scoring;
