@@ -87,7 +87,6 @@ namespace UnityEngine
     public class Material : Object
     {
         readonly Dictionary<string, Vector2> offsets = new Dictionary<string, Vector2>();
-        readonly Dictionary<string, Vector2> scales = new Dictionary<string, Vector2>();
 
         public Texture mainTexture { get; set; }
 
@@ -101,7 +100,10 @@ namespace UnityEngine
 
         public Vector2 GetTextureOffset(string propertyName) => offsets.TryGetValue(propertyName, out var offset) ? offset : Vector2.zero;
 
-        public void SetTextureScale(string propertyName, Vector2 scale) => scales[propertyName] = scale;
+        // Nothing is drawn, so the tile size has nothing to change.
+        public void SetTextureScale(string propertyName, Vector2 scale)
+        {
+        }
     }
 
     public class Renderer : Component
