@@ -44,7 +44,8 @@ namespace UnityEngine
             public int frame;
         }
 
-        public static IEnumerable<GameObject> Objects => scene.Where(o => o != null);
+        // Destroyed objects leave the scene at the end of the frame that destroys them.
+        public static IEnumerable<GameObject> Objects => scene;
 
         public static void Reset()
         {
@@ -113,20 +114,17 @@ namespace UnityEngine
                     Print("Destroy " + gameObject.name + " at " + gameObject.transform.position);
                 doomed.destroyed = true;
             }
-            invokes.RemoveAll(i => i.owner == null);
-            coroutines.RemoveAll(c => c.owner == null);
             if (pendingLevel != null)
             {
                 foreach (var gameObject in scene)
                     gameObject.destroyed = true;
-                scene.Clear();
-                invokes.Clear();
-                coroutines.Clear();
                 pendingDestroys.Clear();
                 Level = pendingLevel;
                 pendingLevel = null;
                 Print("LoadLevel " + Level);
             }
+            invokes.RemoveAll(i => i.owner == null);
+            coroutines.RemoveAll(c => c.owner == null);
             scene.RemoveAll(o => o == null);
         }
 
