@@ -135,7 +135,7 @@ public class Start_Scene : MonoBehaviour
                     }
                     else if (audiob.HitTest(touch.position))
                     {
-                        audiob.texture = audiobSelectors[1];
+                        audiob.texture = audiobSelectors[1 - PlayerPrefs.GetInt("ON")];
                     }
                     else if (share.HitTest(touch.position))
                     {

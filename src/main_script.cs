@@ -185,8 +185,8 @@ public class main_script : MonoBehaviour
         // Gyro stores 2 and swipe stores 1. The next Update sets object visibility from this key.
         PlayerPrefs.SetInt("Control", 2);
 
-        hidebswipe.SetActive(true);
-        hideGyroObject.SetActive(false);
+        hidebswipe.SetActive(false);
+        hideGyroObject.SetActive(true);
     }
 
     public virtual void OnSwipeClick()

@@ -43,9 +43,10 @@ using System.Collections;
 	}
     public virtual void Update()
 	{
-        // A death spends one life and refills health to 100 in the same frame. The heart texture
-        // uses index 0 at two lives, 1 at one life and 2 when none are left.
-        if (curHealth <= 0)
+        // A death spends one life and refills health to 100 in the same frame, until the last life
+        // is gone. The heart texture uses index 0 at two lives, 1 at one life and 2 when none are
+        // left.
+        if (curHealth <= 0 && isNotDead)
         {
             lives--;
             curHealth = 100;
@@ -59,6 +60,7 @@ using System.Collections;
                 heart.texture = heart_array[1];
             if (lives < 1)
             {
+                isNotDead = false;
                 curHealth = 0;
                 life.text = string.Empty + curHealth;
                 heart.texture = heart_array[2];

@@ -174,9 +174,9 @@ public class player_script : MonoBehaviour
         }
         if (Input.GetAxis("Horizontal") > 0)
         {
-            // Touching the "Left" object blocks moving right, and "Right" blocks moving left. The
+            // Touching the "Right" object blocks moving right, and "Left" blocks moving left. The
             // early return also skips firing and the boost save for that frame.
-            if (collissionWith != null && collissionWith.tag == "Left")
+            if (collissionWith != null && collissionWith.tag == "Right")
             {
                 return;
             }
@@ -188,7 +188,7 @@ public class player_script : MonoBehaviour
         }
         if (Input.GetAxis("Horizontal") < 0)
         {
-            if (collissionWith != null && collissionWith.tag == "Right")
+            if (collissionWith != null && collissionWith.tag == "Left")
             {
                 return;
             }

@@ -62,11 +62,10 @@ public class touch_move : MonoBehaviour
                     y = Input.touches[0].deltaPosition.y * speedy * 1.8f * Time.deltaTime;
                 }
                 else
-                    if (Input.touches[0].phase == TouchPhase.Ended)
-                    {
-                        x = 0;
-                        y = 0;
-                    }
+                {
+                    x = 0;
+                    y = 0;
+                }
             }
             if ((x <= 0.1f) || (x >= -0.1f))
                 transform.Translate(new Vector3(x, 0, y));

@@ -15,7 +15,7 @@ public class MenuTests
         Run("tap audiob");
         Assert.Equal(1, PlayerPrefs.GetInt("ON"));
         Assert.False(Script<AudioSource>().isPlaying);
-        Assert.True(Said("audiob texture audiobSelectors[0]"));
+        Assert.Equal("audiobSelectors[0]", Host.Field<GUITexture>("audiob").texture.name);
         Run("tap share", "tap play");
         Assert.True(Said("OpenURL itms-apps://itunes.com/apps/exampledeveloper/APP_ID"));
         Assert.Equal("select mode", Application.loadedLevelName);

@@ -35,13 +35,15 @@ public class PlayerTests
     }
 
     [Fact]
-    public void PlayerScriptLeftContactBlocksMovingRightUntilItLeaves()
+    public void PlayerScriptLeftContactBlocksMovingLeftUntilItLeaves()
     {
         Start("Level2", "player_script");
-        Run("hit Left", "axis Horizontal 1", "frames 30");
+        Run("hit Left", "axis Horizontal -1", "frames 30");
         Assert.Equal(0, Position.x);
-        Run("leave", "frames 30");
+        Run("axis Horizontal 1", "frames 30");
         Assert.True(Position.x > 0);
+        Run("axis Horizontal -1", "leave", "frames 60");
+        Assert.True(Position.x < 0);
     }
 
     [Fact]
@@ -74,6 +76,11 @@ public class PlayerTests
         Run("drag 10 5", "frames 5");
         Assert.Equal(0.6f, Position.x, 4);
         Assert.Equal(0.3f, Position.z, 4);
+        Engine.Touches.Add(new Touch(TouchPhase.Moved, Vector2.zero, new Vector2(10, 0)));
+        Run("frames 1");
+        Engine.Touches.Add(new Touch(TouchPhase.Stationary, Vector2.zero, Vector2.zero));
+        Run("frames 5");
+        Assert.Equal(1.2f, Position.x, 4);
         PlayerPrefs.SetInt("Control", 2);
         Run("tilt 0.5 0", "frames 120");
         Assert.Equal(2.85f, Position.x, 4);
@@ -122,7 +129,11 @@ public class PlayerTests
         Assert.Equal(0, player_Healtha.curHealth);
         Assert.Equal("heart_array[2]", Host.Field<GUITexture>("heart").texture.name);
         Assert.Equal(500, PlayerPrefs.GetInt("BEST31"));
+        Run("frames 5");
+        Assert.Equal(1, Count("Camera animation Cam"));
+        Host.Load("Level3", "player_Healtha");
         Score.score = 900;
+        player_Healtha.curHealth = 0;
         Run("frames 1");
         Assert.Equal(900, PlayerPrefs.GetInt("BEST31"));
     }
