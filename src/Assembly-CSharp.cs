@@ -51,14 +51,14 @@ public class quitt : MonoBehaviour
         if (Input.touchCount > 0)
         {
             {
-                int i_ = (int) 0;
-                Touch[] within_ = ((Touch[])Input.touches);
-                for (; i_ < within_.Length; ++i_)
+                int i = 0;
+                Touch[] touches = Input.touches;
+                for (; i < touches.Length; ++i)
                 {
-                    Touch w = (Touch)within_[i_];
-                    switch (w.phase)
+                    Touch touch = touches[i];
+                    switch (touch.phase)
                     {
-                        case (TouchPhase.Began):
+                        case TouchPhase.Began:
                         {
                             // GetMouseButtonDown and mousePosition are used here, while the later
                             // branches test the touch position instead.
@@ -84,7 +84,7 @@ public class quitt : MonoBehaviour
                         // Ended frame with no mouse-down over those buttons.
                         default:
                         {
-                            if (Input.GetMouseButtonDown(0) && no.GetScreenRect().Contains(w.position))
+                            if (Input.GetMouseButtonDown(0) && no.GetScreenRect().Contains(touch.position))
                             {
                                 Debug.Log("more Button Presssed");
                                 if (PlayerPrefs.GetInt("ON") == 0)
@@ -96,7 +96,7 @@ public class quitt : MonoBehaviour
                                     audio.Stop();
                                 }
                             }
-                            else if (Input.GetMouseButtonDown(0) && rate.GetScreenRect().Contains(w.position))
+                            else if (Input.GetMouseButtonDown(0) && rate.GetScreenRect().Contains(touch.position))
                             {
                                 Debug.Log("Credit Button Presssed");
                                 if (PlayerPrefs.GetInt("ON") == 0)
@@ -108,16 +108,16 @@ public class quitt : MonoBehaviour
                                     audio.Stop();
                                 }
                             }
-                            else if (w.phase == TouchPhase.Ended)
+                            else if (touch.phase == TouchPhase.Ended)
                             {
                                 // The buttons are tested in order yes, no, rate, so overlapping
                                 // textures resolve to the first match. Both "no" and "rate" load
                                 // the same start scene.
-                                if (yes.HitTest(w.position))
+                                if (yes.HitTest(touch.position))
                                     Application.Quit();
-                                else if (no.HitTest(w.position))
+                                else if (no.HitTest(touch.position))
                                     Application.LoadLevel("StartScene 1");
-                                else if (rate.HitTest(w.position))
+                                else if (rate.HitTest(touch.position))
                                 {
                                     Debug.Log("More2 Button Presssed");
                                     Application.LoadLevel("StartScene 1");
@@ -195,14 +195,14 @@ public class Setting_Scene : MonoBehaviour
         if (Input.touchCount > 0)
         {
             {
-                int i_ = (int) 0;
-                Touch[] within_ = ((Touch[])Input.touches);
-                for (; i_ < within_.Length; ++i_)
+                int i = 0;
+                Touch[] touches = Input.touches;
+                for (; i < touches.Length; ++i)
                 {
-                    Touch w = (Touch)within_[i_];
-                    switch (w.phase)
+                    Touch touch = touches[i];
+                    switch (touch.phase)
                     {
-                        case (TouchPhase.Began):
+                        case TouchPhase.Began:
                         {
                             // Tapping the audio button flips "ON" between 0 and 1 and saves it, so
                             // the choice survives restarts. The click is played before the flip.
@@ -220,7 +220,7 @@ public class Setting_Scene : MonoBehaviour
                                     audio.Play();
                                 }
                             }
-                            else if (Input.GetMouseButtonDown(0) && wswipe.GetScreenRect().Contains(w.position))
+                            else if (Input.GetMouseButtonDown(0) && wswipe.GetScreenRect().Contains(touch.position))
                             {
                                 Debug.Log("more Button Presssed");
                                 if (PlayerPrefs.GetInt("ON") == 0)
@@ -232,7 +232,7 @@ public class Setting_Scene : MonoBehaviour
                                     audio.Stop();
                                 }
                             }
-                            else if (Input.GetMouseButtonDown(0) && wgyro.GetScreenRect().Contains(w.position))
+                            else if (Input.GetMouseButtonDown(0) && wgyro.GetScreenRect().Contains(touch.position))
                             {
                                 Debug.Log("Credit Button Presssed");
                                 if (PlayerPrefs.GetInt("ON") == 0)
@@ -244,11 +244,11 @@ public class Setting_Scene : MonoBehaviour
                                     audio.Stop();
                                 }
                             }
-                            if (wgyro.HitTest(w.position))
+                            if (wgyro.HitTest(touch.position))
                             {
                                 PlayerPrefs.SetInt("Control", 2);
                             }
-                            else if (wswipe.HitTest(w.position))
+                            else if (wswipe.HitTest(touch.position))
                             {
                                 PlayerPrefs.SetInt("Control", 1);
                             }

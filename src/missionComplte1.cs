@@ -40,8 +40,7 @@ public class missionComplte1 : MonoBehaviour
         if (Input.touchCount > 0)
         {
             int i = 0;
-            int i_1 = Input.touches.Length;
-            while (i < i_1)
+            while (i < Input.touches.Length)
             {
                 if (Input.touches[i].phase == TouchPhase.Began)
                 {

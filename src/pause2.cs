@@ -46,8 +46,7 @@ public class pause2 : MonoBehaviour
         if (Input.touchCount > 0)
         {
             int i = 0;
-            int i_1 = Input.touches.Length;
-            while (i < i_1)
+            while (i < Input.touches.Length)
             {
                 // On press only one button is highlighted, checked in the order pause, resume,
                 // home, replay.

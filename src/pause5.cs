@@ -54,7 +54,7 @@ public class pause5 : MonoBehaviour
         if (Input.touchCount > 0)
         {
             Touch[] touches = Input.touches;
-            for (int i = 0; i < System.Linq.Enumerable.Count(touches); i++)
+            for (int i = 0; i < touches.Length; i++)
             {
                 if (touches[i].phase == TouchPhase.Began)
                 {

@@ -193,7 +193,7 @@ public class player_Health5 : MonoBehaviour
 
     public virtual void killPlayer()
     {
-        UnityEngine.Object.Destroy((player_script) GetComponent(typeof(player_script)));
+        UnityEngine.Object.Destroy(GetComponent(typeof(player_script)));
     }
 
     public virtual void startExplossion()

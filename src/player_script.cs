@@ -205,8 +205,7 @@ public class player_script : MonoBehaviour
         if (Input.touchCount > 0)
         {
             int i = 0;
-            int i_1 = Input.touches.Length;
-            while (i < i_1)
+            while (i < Input.touches.Length)
             {
                 if (Input.touches[i].phase == TouchPhase.Began)
                 {
