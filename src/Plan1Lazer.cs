@@ -25,14 +25,9 @@ public class Plan1Lazer : MonoBehaviour
         // Multiplying by -1 moves the shot down the screen in local space.
         transform.Translate(new Vector3(0, speed * Time.deltaTime * -1, 0));
         Destroy(gameObject, 6);
-        float curHealth = Enemy_Health1.curHealth;
-        float curHealth_1 = Enemy_Health2.curHealth;
-        float curHealth_2 = Enemy_Health3.curHealth;
-        float curHealth_3 = Enemy_Health4.curHealth;
-        float curHealth_4 = Enemy_Health5.curHealth;
         // While any of the five enemy health values is below zero, every shot of this type is
         // cleared, not only those from that enemy.
-        if (curHealth < 0 || curHealth_1 < 0 || curHealth_2 < 0 || curHealth_3 < 0 || !(curHealth_4 >= 0))
+        if (Enemy_Health1.curHealth < 0 || Enemy_Health2.curHealth < 0 || Enemy_Health3.curHealth < 0 || Enemy_Health4.curHealth < 0 || !(Enemy_Health5.curHealth >= 0))
         {
             Destroy(gameObject);
         }

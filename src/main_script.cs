@@ -64,8 +64,6 @@ public class main_script : MonoBehaviour
 
     public virtual void Update()
     {
-        bool abc = true;
-
         // Reapplied every frame from "Control": 1 shows hidebswipe and 2 shows hideGyroObject.
         // This overrides whatever Start or a click handler set.
         if (PlayerPrefs.GetInt("Control") == 1)
@@ -79,7 +77,7 @@ public class main_script : MonoBehaviour
             hideGyroObject.SetActive(true);
         }
 
-        if (Input.GetKeyDown(KeyCode.Escape) && main == abc)
+        if (Input.GetKeyDown(KeyCode.Escape) && main)
         {
             mainpanel.SetActive(false);
             settingpanel.SetActive(false);

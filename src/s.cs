@@ -61,30 +61,26 @@ public class s : MonoBehaviour
         if (collision.gameObject.tag == "lazer")
         {
             {
-                float newY = transform.position.y + 0.25f;
                 Vector3 position = transform.position;
-                position.y = newY;
+                position.y += 0.25f;
                 transform.position = position;
             }
             yield return new WaitForSeconds(0.16f);
             {
-                float newY = transform.position.y - 0.25f;
                 Vector3 position = transform.position;
-                position.y = newY;
+                position.y -= 0.25f;
                 transform.position = position;
             }
             yield return new WaitForSeconds(0.16f);
             {
-                float newY = transform.position.y - 0.25f;
                 Vector3 position = transform.position;
-                position.y = newY;
+                position.y -= 0.25f;
                 transform.position = position;
             }
             yield return new WaitForSeconds(0.16f);
             {
-                float newY = transform.position.y + 0.25f;
                 Vector3 position = transform.position;
-                position.y = newY;
+                position.y += 0.25f;
                 transform.position = position;
             }
         }

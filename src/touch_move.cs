@@ -25,30 +25,26 @@ public class touch_move : MonoBehaviour
         // -3.5..0.3 until the next frame pulls it back.
         if (transform.position.x > 2.8f)
         {
-            float limit = +2.8f;
             Vector3 position = transform.position;
-            position.x = limit;
+            position.x = 2.8f;
             transform.position = position;
         }
         if (transform.position.x < -2.7f)
         {
-            float limit = -2.7f;
             Vector3 position = transform.position;
-            position.x = limit;
+            position.x = -2.7f;
             transform.position = position;
         }
         if (transform.position.y >= 0.3f)
         {
-            float limit = +0.3f;
             Vector3 position = transform.position;
-            position.y = limit;
+            position.y = 0.3f;
             transform.position = position;
         }
         if (transform.position.y <= -3.5f)
         {
-            float limit = -3.5f;
             Vector3 position = transform.position;
-            position.y = limit;
+            position.y = -3.5f;
             transform.position = position;
         }
         // Control 1 is touch drag and 2 is tilt. Any other value leaves the piece unmoved.
