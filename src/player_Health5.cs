@@ -205,9 +205,9 @@ public class player_Health5 : MonoBehaviour
 
     public virtual void Createlife_Up()
     {
-        int delayX = 0;
-        int delayY = 4;
-        UnityEngine.Object.Instantiate(life_Up, new Vector3(delayX, delayY, 1.1F), Quaternion.identity);
+        int xPos = 0;
+        int yPos = 4;
+        UnityEngine.Object.Instantiate(life_Up, new Vector3(xPos, yPos, 1.1F), Quaternion.identity);
     }
 
     /// <summary>
