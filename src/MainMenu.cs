@@ -13,10 +13,6 @@ public class MainMenu : MonoBehaviour
 
     public AudioClip button_click;
 
-    public MainMenu()
-    {
-    }
-
     /// <summary>
     /// On first launch "first" is unset and reads as 0. It is set to 1 and music plays whatever
     /// "ON" says. Later launches follow "ON": 0 plays, 1 stops.

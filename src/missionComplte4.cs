@@ -14,10 +14,6 @@ public class missionComplte4 : MonoBehaviour
 
     public AudioClip button_click;
 
-    public missionComplte4()
-    {
-    }
-
     /// <summary>
     /// "ON" holds the sound setting: 0 plays and 1 stops. An unset key reads as 0, so sound is on
     /// by default, and any other value leaves the source as it is.

@@ -24,10 +24,6 @@ public class pause5 : MonoBehaviour
 
     public GameObject gm;
 
-    public pause5()
-    {
-    }
-
     /// <summary>
     /// gm sits at (0,1,1) while playing and (0,0,1) while paused. Every pause and resume path moves
     /// it between the two.
