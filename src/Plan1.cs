@@ -1,6 +1,4 @@
 using System;
-using Boo.Lang;
-using Boo.Lang.Runtime;
 using UnityEngine;
 /// <summary>
 /// Enemy plane that fires straight down on a fixed interval and is removed after 15 seconds.

@@ -1,6 +1,4 @@
 using System;
-using Boo.Lang;
-using Boo.Lang.Runtime;
 using UnityEngine;
 /// <summary>
 /// Downward enemy shot that lives at most 6 seconds.

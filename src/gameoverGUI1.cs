@@ -1,6 +1,4 @@
 using System;
-using Boo.Lang;
-using Boo.Lang.Runtime;
 using UnityEngine;
 /// <summary>
 /// Game-over screen with two touch buttons: home returns to the start scene, replay reloads

@@ -1,6 +1,4 @@
 using System;
-using Boo.Lang;
-using Boo.Lang.Runtime;
 using UnityEngine;
 /// <summary>
 /// Follows the iTween path "New Path 2" and is destroyed after 12 seconds, before the 40-second

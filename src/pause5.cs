@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using Boo.Lang.Runtime;
 /// <summary>
 /// RequireComponent guarantees the AudioSource that audio uses.
 /// </summary>

@@ -1,6 +1,4 @@
 using System;
-using Boo.Lang;
-using Boo.Lang.Runtime;
 using UnityEngine;
 /// <summary>
 /// Player craft: moves sideways within x of -4 to 4, fires, spends stored boosts and runs the enemy
@@ -87,7 +85,7 @@ public class player_script : MonoBehaviour
     {
         if (PlayerPrefs.GetInt("fire") == 0)
         {
-            Debug.Log(RuntimeServices.op_Addition("my Firee", PlayerPrefs.GetInt("fire")));
+            Debug.Log("my Firee" + PlayerPrefs.GetInt("fire"));
             PlayerPrefs.SetInt("purchased", 0);
         }
         resolution = new Vector2(Screen.width, Screen.height);
@@ -151,7 +149,7 @@ public class player_script : MonoBehaviour
     public virtual void Update()
     {
         fire_boost = PlayerPrefs.GetInt("Boost");
-        fire.text = RuntimeServices.op_Addition(string.Empty, fire_boost);
+        fire.text = string.Empty + fire_boost;
         // Counts down 30 seconds once; timeOut is raised a single time, so only one boss spawns.
         if (timer > 0)
         {
@@ -217,7 +215,7 @@ public class player_script : MonoBehaviour
                         int y = -4;
                         Instantiate(booster, new Vector3(x, y, 1), Quaternion.identity);
                         fire_boost--;
-                        fire.text = RuntimeServices.op_Addition(string.Empty, fire_boost);
+                        fire.text = string.Empty + fire_boost;
                     }
                 }
                 i++;
